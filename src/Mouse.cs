@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class Mouse : Mouse_Mask_Collision {
+public class Mouse : MouseEyebrows_collision {
 	/// <summary>
 	/// Runs the base step update first, then adds effects chosen by the parent object's name.
 	/// </summary>
