@@ -15,9 +15,11 @@ public class Dryer_Collision : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Complete is called on every frame in which the count equals exactly 10.
+		// Complete is called once, in the first frame in which the count equals exactly 10; the
+		// dryer then stops checking, so the later steps keep their values.
 		if (check.wind == 10) {
 			Complete();
+			enabled = false;
 			
 		}
 	}

@@ -76,10 +76,13 @@ public class Pet_Collision : MonoBehaviour {
 
 	void OnTriggerEnter2D(Collider2D col) {
 		// Each trigger sets its own flag and clears the next room's flag, keeping that step's
-		// unlock from being undone by a stale later one.
+		// unlock from being undone by a stale later one; the bath, where a new round starts, clears
+		// all the later ones.
 		if (col.gameObject.tag == "Bath") {
 			check_1 = true;
 			check_2 = false;
+			check_3 = false;
+			check_4 = false;
 
 			Application.LoadLevel ("BathRoom");
 		} 

@@ -20,17 +20,17 @@ public class translate : MonoBehaviour {
 		// The same script serves both buttons, picked by object name.
 		if (name == "next") {
 
-			// Each click moves by one frame's worth of speed, so the step size varies with frame
-			// rate.
+			// Each click moves by one fixed time step's worth of speed, so the step size is the same
+			// at any frame rate.
 			if (bg2.transform.position.x < 29f)
-				bg2.transform.Translate (Vector3.right * speed * Time.deltaTime);
+				bg2.transform.Translate (Vector3.right * speed * Time.fixedDeltaTime);
 			
 		} 
 
 		if (name == "back") {
 
 			if (bg2.transform.position.x > -29f)
-				bg2.transform.Translate (Vector3.left * speed * Time.deltaTime);
+				bg2.transform.Translate (Vector3.left * speed * Time.fixedDeltaTime);
 		}
 
 	}

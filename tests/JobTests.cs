@@ -111,6 +111,11 @@ public class JobTests {
 		bg2.localPosition = new Vector3 (-29, 0, 0);
 		Send ("back", "OnMouseDown");
 		Assert.Equal (-29, bg2.position.x);
+		// A slow frame makes no longer step.
+		Time.deltaTime = 0.1f;
+		Send ("next", "OnMouseDown");
+		Time.deltaTime = 0.02f;
+		Assert.Equal (-26, bg2.position.x, 3);
 	}
 
 	[Fact]
@@ -118,6 +123,12 @@ public class JobTests {
 		Load ("SelectRoom");
 		Send ("next", "OnMouseDown");
 		Assert.Equal (0.5f, GameObject.Find ("next").transform.localScale.x);
+		Application.Frame (12);
+		Assert.Equal (1, GameObject.Find ("next").transform.localScale.x);
+		// A second press during the pop still ends at full size.
+		Send ("next", "OnMouseDown");
+		Application.Frame (5);
+		Send ("next", "OnMouseDown");
 		Application.Frame (12);
 		Assert.Equal (1, GameObject.Find ("next").transform.localScale.x);
 	}
@@ -272,6 +283,9 @@ public class JobTests {
 		Assert.Equal (1, Child ("nail", "nail2").transform.localScale.x);
 		Assert.Equal (1, Child ("long", "long1").transform.localScale.x);
 		Assert.Equal (new[] { 8, 5, 5, 0 }, step);
+		Click (5);
+		Application.Frame ();
+		Assert.Equal (5, control.intMouse);
 	}
 
 	[Fact]
@@ -280,6 +294,8 @@ public class JobTests {
 		control.intMouse = 1;
 		Application.Frame (2);
 		Assert.True (Playing ("voi_hoa_sen"));
+		Application.Frame (10);
+		Assert.True (GameObject.Find ("voi_hoa_sen").audio.time > 0.1f);
 		control.intMouse = 4;
 		Application.Frame (2);
 		Assert.False (Playing ("voi_hoa_sen"));
