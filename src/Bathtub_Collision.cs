@@ -1,10 +1,5 @@
 using UnityEngine;
 
-public sealed class MonoPInvokeCallbackAttribute : System.Attribute
-{
-	public MonoPInvokeCallbackAttribute(System.Type type) {}
-}
-
 public class Bathtub_Collision : MonoBehaviour {
 	public GameObject mc_bath_1;
 	public Spa_Control control;
