@@ -31,8 +31,8 @@ public class MouseEyebrows_collision : MonoBehaviour {
 		// once.
 		if (count == 0) {
 			complete();
-			foreach(GameObject i in listObj){
-				Destroy(i);
+			foreach(GameObject obj in listObj){
+				Destroy(obj);
 			}
 		}
 	}

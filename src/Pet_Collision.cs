@@ -101,8 +101,8 @@ public class Pet_Collision : MonoBehaviour {
 			Application.LoadLevel ("MakeupRoom");
 			// Runs after LoadLevel is requested; the scene switch happens at frame end, so the
 			// music object is still found and destroyed here.
-			GameObject d = GameObject.FindWithTag("Music");
-			Destroy(d);
+			GameObject music = GameObject.FindWithTag("Music");
+			Destroy(music);
 		} 
 
 		if (col.gameObject.tag == "Dressup") {
