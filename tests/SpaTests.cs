@@ -4,7 +4,7 @@ using Xunit;
 // The scene and Pet_Collision's flags are static: one test at a time.
 [assembly: CollectionBehavior (DisableTestParallelization = true)]
 
-public class JobTests {
+public class SpaTests {
 	static Spa_Control control => GameObject.Find ("GM").GetComponent<Spa_Control> ();
 	static int[] step => new[] { control.intArrow, control.intButton, control.intImage, control.intMouse };
 
@@ -54,7 +54,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void Job1_ThePetOnADoorOpensItsRoomAndUnlocksTheNext () {
+	public void PetCollision_ThePetOnADoorOpensItsRoomAndUnlocksTheNext () {
 		Load ("SelectRoom");
 		Send ("pet_2", "OnTriggerEnter2D", "Bath");
 		Application.Frame ();
@@ -97,7 +97,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void Job2_NextAndBackScrollTheRoomList_NotPast29 () {
+	public void Translate_NextAndBackScrollTheRoomList_NotPast29 () {
 		Load ("SelectRoom");
 		Transform bg2 = GameObject.Find ("bg2").transform;
 		Send ("next", "OnMouseDown");
@@ -119,7 +119,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void Job3_APressPopsTheButton () {
+	public void EffectsBtn_APressPopsTheButton () {
 		Load ("SelectRoom");
 		Send ("next", "OnMouseDown");
 		Assert.Equal (0.5f, GameObject.Find ("next").transform.localScale.x);
@@ -134,7 +134,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void Job4_AButtonPicksItsToolAndStopsTheShowerWhileShown () {
+	public void ButtonEnable_AButtonPicksItsToolAndStopsTheShowerWhileShown () {
 		Load ("BathRoom");
 		Click (5);
 		Assert.Equal (5, control.intMouse);
@@ -149,7 +149,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void Job5_TheGMShowsTheStep () {
+	public void SpaControl_TheGMShowsTheStep () {
 		Load ("BathRoom");
 		Child ("button", "btn1").GetComponent<Button_Enable> ().intButton = 2;
 		Click (1);
@@ -161,7 +161,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void Job6_ARubFadesEachMaskAndCompletesWhenNoneRemain () {
+	public void MouseEyebrows_ARubFadesEachMaskAndCompletesWhenNoneRemain () {
 		Load ("ManicureRoom");
 		control.intMouse = 8;
 		Application.Frame ();
@@ -215,7 +215,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void Job7_Mouse111SwapsTheWater_Mouse5HidesTheToothASecondLater () {
+	public void Mouse_Mouse111SwapsTheWater_Mouse5HidesTheToothASecondLater () {
 		Load ("BathRoom");
 		Rub (111);
 		Assert.Equal (new[] { 5, 2, 2, 0 }, step);
@@ -245,7 +245,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void Job8_TheBathtubPutsThePetInTheTub_OtherNameNothing () {
+	public void Bathtub_TheBathtubPutsThePetInTheTub_OtherNameNothing () {
 		Load ("BathRoom");
 		GameObject tub = GameObject.Find ("tub");
 		Send ("tub", "OnTriggerEnter2D", "bottle");
@@ -260,7 +260,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void Job9_TheBottleShampoos_OtherNameNothing () {
+	public void Bottle_TheBottleShampoos_OtherNameNothing () {
 		Load ("BathRoom");
 		Send ("head", "OnTriggerEnter2D", "bathtub");
 		Assert.False (Playing ("bop_dau_goi"));
@@ -271,7 +271,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void Job10_TheTenthWindDries_NineOrOtherNamesDoNothing () {
+	public void Dryer_TheTenthWindDries_NineOrOtherNamesDoNothing () {
 		Load ("BathRoom");
 		for (int i = 0; i < 9; i++) Send ("dryer", "OnTriggerEnter2D", "wind");
 		Send ("dryer", "OnTriggerEnter2D", "bottle");
@@ -289,7 +289,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void Job11_TheShowerPlaysWhileMouse1IsTheTool () {
+	public void CheckAudio_TheShowerPlaysWhileMouse1IsTheTool () {
 		Load ("BathRoom");
 		control.intMouse = 1;
 		Application.Frame (2);
